@@ -143,11 +143,12 @@ namespace DiskSpaceControl_DLL
                             {
                                 if (Drive.IsReady)
                                 {
-                                    // Names are compared case-sensitively against "X:\", so
-                                    // "c-0-15" never matches "C:\". Drives that are not ready, and
-                                    // letters with no matching drive, are skipped without any
-                                    // message.
-                                    if (Drive.Name == (strDiskName + ":\\"))
+                                    // The key is the first character of the drive name, as the
+                                    // selection form writes it ("C:\" gives "C", "/" gives "/").
+                                    // It is compared case-sensitively, so "c-0-15" never matches
+                                    // "C:\". Drives that are not ready, and letters with no
+                                    // matching drive, are skipped without any message.
+                                    if (Drive.Name.Substring(0, 1) == strDiskName)
                                     {
                                         switch (strArDiskParams[i + 1])
                                         {

@@ -1,0 +1,84 @@
+// Заглушка (stand-in) диспетчера служб Windows для запуска под Mono, а не настоящий
+// System.ServiceProcess.ServiceController. Знает одну службу, DSCsvc: DiscSpaceControl_SVC.exe
+// в каталоге запущенной программы. Start запускает ее под mono-service с файлом блокировки
+// DSCsvc.lock в том же каталоге, Stop посылает SIGTERM процессу, записанному в этом файле.
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace System.ServiceProcess
+{
+    public enum ServiceControllerStatus
+    {
+        Stopped = 1,
+        Running = 4
+    }
+
+    public class ServiceController
+    {
+        private string strDir = AppDomain.CurrentDomain.BaseDirectory;
+        private string strLockFile;
+
+        public ServiceController(string name)
+        {
+            strLockFile = Path.Combine(strDir, name + ".lock");
+        }
+
+        // Running, пока файл блокировки называет живой процесс.
+        public ServiceControllerStatus Status
+        {
+            get { return GetPid() > 0 ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped; }
+        }
+
+        public void Start()
+        {
+            // Mono берет Application.StartupPath службы из первого аргумента, поэтому хост
+            // mono-service.exe запускается из каталога службы, где лежит его копия.
+            string strHost = Path.Combine(strDir, "mono-service.exe");
+            if (!File.Exists(strHost))
+            {
+                File.Copy("/usr/lib/mono/4.5/mono-service.exe", strHost);
+            }
+            ProcessStartInfo psi = new ProcessStartInfo("mono", "\"" + strHost + "\" -l:\"" + strLockFile + "\" \""
+                + Path.Combine(strDir, "DiscSpaceControl_SVC.exe") + "\"");
+            psi.UseShellExecute = false;
+            psi.WorkingDirectory = strDir;
+            // Пути службы вида @"\dsc.cfg" разрешаются под Mono только с MONO_IOMAP.
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process.Start(psi);
+            WaitLockFile(true);
+        }
+
+        public void Stop()
+        {
+            int intPid = GetPid();
+            if (intPid > 0)
+            {
+                Process.Start("kill", "-TERM " + intPid).WaitForExit();
+            }
+            WaitLockFile(false);
+        }
+
+        private int GetPid()
+        {
+            try
+            {
+                int intPid = int.Parse(File.ReadAllText(strLockFile).Trim());
+                return Process.GetProcessById(intPid).HasExited ? 0 : intPid;
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        // Ждет не дольше 10 с, пока файл блокировки появится или исчезнет.
+        private void WaitLockFile(bool blnExists)
+        {
+            for (int i = 0; i < 100 && File.Exists(strLockFile) != blnExists; i++)
+            {
+                Thread.Sleep(100);
+            }
+        }
+    }
+}
