@@ -45,8 +45,13 @@ namespace System.ServiceProcess
             psi.WorkingDirectory = strDir;
             // Пути службы вида @"\dsc.cfg" разрешаются под Mono только с MONO_IOMAP.
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // mono-service не стартует, пока лежит файл блокировки службы, которая умерла.
+            if (GetPid() == 0)
+            {
+                File.Delete(strLockFile);
+            }
             Process.Start(psi);
-            WaitLockFile(true);
+            WaitFor(() => File.Exists(strLockFile));
         }
 
         public void Stop()
@@ -56,7 +61,7 @@ namespace System.ServiceProcess
             {
                 Process.Start("kill", "-TERM " + intPid).WaitForExit();
             }
-            WaitLockFile(false);
+            WaitFor(() => GetPid() == 0);
         }
 
         private int GetPid()
@@ -72,10 +77,10 @@ namespace System.ServiceProcess
             }
         }
 
-        // Ждет не дольше 10 с, пока файл блокировки появится или исчезнет.
-        private void WaitLockFile(bool blnExists)
+        // Ждет условия не дольше 10 с.
+        private static void WaitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && File.Exists(strLockFile) != blnExists; i++)
+            for (int i = 0; i < 100 && !condition(); i++)
             {
                 Thread.Sleep(100);
             }
