@@ -69,7 +69,8 @@ namespace System.ServiceProcess
             try
             {
                 int intPid = int.Parse(File.ReadAllText(strLockFile).Trim());
-                return Process.GetProcessById(intPid).HasExited ? 0 : intPid;
+                Process.GetProcessById(intPid);
+                return intPid;
             }
             catch (Exception)
             {
