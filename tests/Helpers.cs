@@ -26,7 +26,7 @@ namespace DiskSpaceControl.Tests
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Dir, "events"));
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             Environment.CurrentDirectory = strOldDir;
