@@ -43,6 +43,11 @@ namespace DiskSpaceControl.Tests
                 Click(form, "btnServiceStop");
                 AssertRunning(form, false);
                 Assert.Equal(3, Count("Сервис DiskSpaceControl остановлен.", 3));
+
+                // Without a TimeInterval line the service starts all the same (every 12 hours).
+                WriteConfig("DisksControl:" + Root + "-0-99;");
+                Click(form, "btnServiceStart");
+                AssertRunning(form, true);
             }
             finally
             {

@@ -65,6 +65,7 @@ namespace DiscSpaceControl_SVC
 
         protected override void OnStop()
         {
+            tmrServiceTimer.Stop();
             string strComp = "";
 
             strComp = DateTime.Now.ToString() + " ";
@@ -83,12 +84,14 @@ namespace DiscSpaceControl_SVC
         }
         private int GetTimeInterval(string strConfigFilePath)
         {
-            int i = 0;
+            // 12 hours, as in the settings file that the main window creates.
+            int i = 12 * 60 * 60 * 1000;
+            int intCount;
             string[] mas;
             string[] str;
 
-            // The configuration file is read on every call, and the last TimeInterval line wins.
-            // If there is no such line, the result is 0.
+            // The configuration file is read on every call, and the last correct TimeInterval line
+            // wins. If there is none, the result is 12 hours.
             mas = File.ReadAllLines(strConfigFilePath);
             foreach (string line in mas)
             {
@@ -102,6 +105,12 @@ namespace DiscSpaceControl_SVC
                 {
                     // The value has the form unit-count: unit 0 means hours and 1 means minutes.
                     str = lineComp.Split('-');
+                    // Without a whole count above 0 after '-' ("0-" from an empty box, "0-0") the
+                    // value is as incorrect as an unknown unit.
+                    if (str.Length < 2 || !int.TryParse(str[1], out intCount) || intCount <= 0)
+                    {
+                        str[0] = "";
+                    }
                     switch (str[0])
                     {
                         case "0":
@@ -120,7 +129,6 @@ namespace DiscSpaceControl_SVC
                             {
                                 objLogFile.WriteLine("Не корректно введен интервал.");
                                 objLogFile.Flush();
-                                objLogFile.Close();
                                 break;
                             }
                     }
