@@ -29,7 +29,8 @@ namespace DiskSpaceControl.Tests
         [InlineData("-1-9999;", "50000 Отчет")]
         [InlineData("-0-1;", null)]
         [InlineData("-7-5;", "50001 Не верно введен параметр")]
-        [InlineData("-0-99", null)]
+        [InlineData("-0-99", "50000 Отчет")]
+        [InlineData("-0-;", "50001 Не верно введен параметр")]
         public void EventLogModeWritesWarningsAndSettingsErrors(string entry, string expected)
         {
             WriteConfig("OutputMassageToConsol:true", "DisksControl:" + Root + entry);
@@ -52,6 +53,14 @@ namespace DiskSpaceControl.Tests
         {
             new DiskSpaceControl_DLL.DiskSpaceControl().CheckDiskOverQuota("dsc.cfg", false);
             Assert.Equal(new[] { "DiskSpaceControl 50001 Отсутствует файл конфигурации" }, Events());
+        }
+
+        [Fact]
+        public void WrongBooleanIsLoggedNotShownInEventLogMode()
+        {
+            WriteConfig("OutputMassageToConsol:yes", "DisksControl:" + Root + "-0-1;");
+            Assert.Empty(Boxes(() => new DiskSpaceControl_DLL.DiskSpaceControl().CheckDiskOverQuota("dsc.cfg", false)));
+            Assert.Equal(new[] { "DiskSpaceControl 50001 Не верно введен параметр" }, Events());
         }
 
         [Fact]

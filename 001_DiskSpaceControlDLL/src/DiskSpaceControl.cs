@@ -14,7 +14,7 @@ namespace DiskSpaceControl_DLL
     public class DiskSpaceControl
     {
 
-        private string strSelectedDisks;
+        private string strSelectedDisks = "";
         private bool blnOutputMassageToConsol;
         private bool blnOutputMassageToEmail;
         private bool blnSMTPAuthorization;
@@ -53,7 +53,8 @@ namespace DiskSpaceControl_DLL
                 if (strSelectedDisks.Trim() != "")
                 {
 
-                    string[] strArDisks = strSelectedDisks.Split(';');
+                    // A ';' is added, so the list always ends with an empty entry.
+                    string[] strArDisks = (strSelectedDisks + ";").Split(';');
 
                     bool blnCheckWithoutImproprieties = true;
 
@@ -73,9 +74,8 @@ namespace DiskSpaceControl_DLL
                     {
 
                         // An empty entry marks the end of the disk list and is the only point
-                        // where the report is shown or mailed. It appears only when DisksControl
-                        // ends with ';' (for example "C-0-15;D-1-5;"). Without the trailing ';',
-                        // drives are still checked but nothing is output.
+                        // where the report is shown or mailed, whether or not DisksControl ends
+                        // with ';' ("C-0-15;D-1-5;" or "C-0-15;D-1-5").
                         if (strDisk == "")
                         {
                             if (blnCheckWithoutImproprieties == false)
@@ -125,8 +125,15 @@ namespace DiskSpaceControl_DLL
                         {
 
                             // Entry format is disk-mode-threshold, as in "C-0-15" or "D-1-5".
-                            // Fewer than three '-' parts makes the index at [i + 2] throw.
+                            // An entry with fewer than three '-' parts or without a number as its
+                            // threshold ("C-0-" from an empty box) is reported and skipped.
                             string[] strArDiskParams = strDisk.Split('-');
+                            double dblParam;
+                            if (strArDiskParams.Length < 3 || !double.TryParse(strArDiskParams[2], out dblParam))
+                            {
+                                OutputMassage("Не верно введен параметр", 1);
+                                continue;
+                            }
 
                             int i = 0;
 
@@ -264,7 +271,8 @@ namespace DiskSpaceControl_DLL
 
         /// <summary>
         /// Settings absent from the file keep their previous values, because fields are only
-        /// assigned when their key is present. On a fresh instance they stay null or false.
+        /// assigned when their key is present. On a fresh instance the disk list is empty and the
+        /// others stay null or false. A wrong true/false value is reported like every other output.
         /// </summary>
         private void GetParamsFromConfigFile()
         {
@@ -294,7 +302,7 @@ namespace DiskSpaceControl_DLL
                                     blnOutputMassageToConsol = false;
                                     break;
                                 default:
-                                    MessageBox.Show("Не верно введен параметр", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    OutputMassage("Не верно введен параметр", 1);
                                     break;
                             }
                             break;
@@ -308,7 +316,7 @@ namespace DiskSpaceControl_DLL
                                     blnOutputMassageToEmail = false;
                                     break;
                                 default:
-                                    MessageBox.Show("Не верно введен параметр", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    OutputMassage("Не верно введен параметр", 1);
                                     break;
                             }
                             break;
@@ -343,7 +351,7 @@ namespace DiskSpaceControl_DLL
                                         blnSMTPAuthorization = false;
                                         break;
                                     default:
-                                        MessageBox.Show("Не верно введен параметр", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        OutputMassage("Не верно введен параметр", 1);
                                         break;
                                 }
                             }
@@ -364,15 +372,15 @@ namespace DiskSpaceControl_DLL
 
         private void SendMailWithoutAuthorization(string SmtpServer, string SmtpPort, string EmailSender, string EmailRecipient, string TextMail)
         {
-            MailMessage Mail = new MailMessage(EmailSender, EmailRecipient, "Информационное письмо программы DiskSpaceControl", TextMail);
-            // Here the port is parsed before the try block, so a non-numeric SMTPPort throws to
-            // the caller instead of being reported. The authorised variant parses inside its try.
-            SmtpClient client = new SmtpClient(SmtpServer, int.Parse(SmtpPort));
-
+            // The port is parsed inside the try block, so a non-numeric SMTPPort is reported as a
+            // mail error, as in the authorised variant.
             try
             {
-                client.Send(Mail);
-
+                using (MailMessage Mail = new MailMessage(EmailSender, EmailRecipient, "Информационное письмо программы DiskSpaceControl", TextMail))
+                using (SmtpClient client = new SmtpClient(SmtpServer, int.Parse(SmtpPort)))
+                {
+                    client.Send(Mail);
+                }
             }
             catch (Exception ex)
             {
@@ -389,10 +397,12 @@ namespace DiskSpaceControl_DLL
 
             try
             {
-                MailMessage Mail = new MailMessage(EmailSender, EmailRecipient, "Информационное письмо программы DiskSpaceControl", TextMail);
-                SmtpClient client = new SmtpClient(SmtpServer, int.Parse(SmtpPort));
-                client.Credentials = new NetworkCredential(UserName, UserPassword);
-                client.Send(Mail);
+                using (MailMessage Mail = new MailMessage(EmailSender, EmailRecipient, "Информационное письмо программы DiskSpaceControl", TextMail))
+                using (SmtpClient client = new SmtpClient(SmtpServer, int.Parse(SmtpPort)))
+                {
+                    client.Credentials = new NetworkCredential(UserName, UserPassword);
+                    client.Send(Mail);
+                }
             }
             catch (Exception ex)
             {
