@@ -100,12 +100,13 @@ namespace DiskSpaceControl.Tests
         [InlineData("localhost", "", "", "dsc", "dsc@example.com", "Не введено имя пользователя")]
         [InlineData("localhost", "", "dsc", "", "dsc@example.com", "Не введен пароль пользователя")]
         [InlineData("localhost", "", null, null, "dsc@localhost", "Не корректно введен адрес отправителя")]
+        [InlineData("localhost", "abc", null, null, "dsc@example.com", "Не корректно введен порт")]
         public void TestButtonChecksParamsBeforeSending(string server, string port, string user, string password, string sender, string error)
         {
             frmDSCConfigForm form = ConfigForm(server, port, sender, "admin@example.com");
             if (user != null) Login(form, user, password);
             Assert.Equal(new[] { "Ошибка: " + error }, Boxes(() => Get<Button>(form, "btnMailTest").PerformClick()));
-            if (server.Trim() != "") Assert.Equal("25", Get<TextBox>(form, "txtSMTPPort").Text);
+            if (server.Trim() != "" && port == "") Assert.Equal("25", Get<TextBox>(form, "txtSMTPPort").Text);
             Assert.Empty(NewLetters());
         }
 

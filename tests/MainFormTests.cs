@@ -19,5 +19,13 @@ namespace DiskSpaceControl.Tests
             Shown<frmDSCMainForm>();
             Assert.Equal(new[] { "DisksControl:/-0-5;" }, File.ReadAllLines("dsc.cfg"));
         }
+
+        [Fact]
+        public void SettingsFormsReportAMissingFile()
+        {
+            Assert.Equal(new[] { "Ошибка: Файл не существует" }, Boxes(() => Shown<frmDSCSelectionDiskForm>()));
+            Assert.Equal(new[] { "Ошибка: Файл не существует" }, Boxes(() => Shown<frmDSCConfigForm>()));
+            Assert.Equal(new[] { "Ошибка: Файл не существует" }, Boxes(() => Shown<frmDSCAdditionalForm>()));
+        }
     }
 }

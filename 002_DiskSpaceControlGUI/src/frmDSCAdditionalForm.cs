@@ -76,12 +76,12 @@ namespace DiskSpaceControl_GUI
                 // Перезапуск службы
                 ServiceController ServiceDSCsvc = new ServiceController("DSCsvc");
                 // The service is restarted only if it is running. A stopped service is left
-                // stopped and picks up the file when it is next started. There is a fixed 500 ms
-                // wait between Stop and Start.
+                // stopped and picks up the file when it is next started. Start waits until the
+                // service reports Stopped.
                 if (ServiceDSCsvc.Status == ServiceControllerStatus.Running)
                 {
                     ServiceDSCsvc.Stop();
-                    Thread.Sleep(500);
+                    ServiceDSCsvc.WaitForStatus(ServiceControllerStatus.Stopped);
                     ServiceDSCsvc.Start();
                 }
                 this.Close();
@@ -96,7 +96,7 @@ namespace DiskSpaceControl_GUI
 
         /// <summary>
         /// Tab order is set here, overriding the designer values. The saved interval is then
-        /// loaded, which assumes dsc.cfg exists.
+        /// loaded; a missing dsc.cfg is reported as in the OK handler.
         /// </summary>
         private void frmDSCAdditionalForm_Load(object sender, EventArgs e)
         {
@@ -107,6 +107,15 @@ namespace DiskSpaceControl_GUI
             btnAdditionalOk.TabIndex = 4;
             btnAdditionalCancel.TabIndex = 5;
 
+            if (!File.Exists("dsc.cfg"))
+            {
+                MessageBox.Show(
+                        "Файл не существует",
+                        "Ошибка",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                return;
+            }
             // Чтение содержимого файла.
             string[] str_lns = File.ReadAllLines("dsc.cfg");
             string strLabelTiming;

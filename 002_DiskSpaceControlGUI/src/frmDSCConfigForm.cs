@@ -38,6 +38,11 @@ namespace DiskSpaceControl_GUI
             btnConfigOk.TabIndex = 11;
             btnConfigCancel.TabIndex = 12;
             
+            if (!File.Exists("dsc.cfg"))//Ошибка, если нет файла с настройками
+            {
+                MessageBox.Show("Файл не существует", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
             string[] strAllStringInCfg = System.IO.File.ReadAllLines("dsc.cfg");
             string strSettingsRow;
             int intLenValue;
@@ -239,6 +244,8 @@ namespace DiskSpaceControl_GUI
                         MessageBox.Show(ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
                 }
+                SMTP_server.Dispose();
+                mail.Dispose();
             }
         }
 
@@ -263,6 +270,17 @@ namespace DiskSpaceControl_GUI
                 if (txtSMTPPort.Text.Trim() == "")
                 {
                     txtSMTPPort.Text = "25";
+                }
+                int intPort;
+                if (!int.TryParse(txtSMTPPort.Text, out intPort))
+                {
+                    MessageBox.Show("Не корректно введен порт", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    boolCheckReturn = false;
+                    if (txtSMTPPort.CanFocus)
+                    {
+                        txtSMTPPort.Focus();
+                    }
+                    return boolCheckReturn;
                 }
 
                 if (SmtpAutentificate)

@@ -114,12 +114,11 @@ namespace DiskSpaceControl_GUI
     private void btnServiceReStart_Click(object sender, EventArgs e)
     {
       ServiceController svc = new ServiceController("DSCsvc");
-      // A restart happens only from Running. Start is issued after a fixed 500 ms wait, not after
-      // the service reports Stopped.
+      // A restart happens only from Running. Start is issued after the service reports Stopped.
       if (svc.Status == ServiceControllerStatus.Running)
       {
         svc.Stop();
-        System.Threading.Thread.Sleep(500);
+        svc.WaitForStatus(ServiceControllerStatus.Stopped);
         svc.Start();
       }
       Thread.Sleep(500);

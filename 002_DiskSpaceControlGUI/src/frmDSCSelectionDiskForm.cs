@@ -164,6 +164,7 @@ namespace DiskSpaceControl_GUI
                         dic_lblPersent[count].Enabled = false;
                         dic_rbMb[count].Enabled = false;
                         dic_txtMb[count].Enabled = false;
+                        dic_lblMb[count].Enabled = false;
                     }
                 }
             }
@@ -358,7 +359,7 @@ namespace DiskSpaceControl_GUI
                     txtPersent.KeyPress +=
                             new KeyPressEventHandler(txtPersent_KeyPress);
                     txtPersent.MouseClick += new MouseEventHandler(txtPersent_MouseClick);
-                    chbSelectedDisk.TabIndex = 3 * (iRow) + 2;
+                    txtPersent.TabIndex = 3 * (iRow) + 2;
 
                     locX += txtPersent.Width;
 
@@ -394,7 +395,7 @@ namespace DiskSpaceControl_GUI
                     txtMb.PromptChar = ' ';
                     txtMb.Visible = true;
                     txtMb.Enabled = false;
-                    chbSelectedDisk.TabIndex = 3 * (iRow) + 3;
+                    txtMb.TabIndex = 3 * (iRow) + 3;
 
 
                     locX += txtMb.Width;
@@ -461,6 +462,15 @@ namespace DiskSpaceControl_GUI
         // Вывод имеющихся в файле значений
         private void frmDSCSelectionDiskForm_Load(object sender, EventArgs e)
         {
+            if (!File.Exists("dsc.cfg"))
+            {
+                MessageBox.Show(
+                        "Файл не существует",
+                        "Ошибка",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+                return;
+            }
             // Чтение содержимого файла.
             string[] str_lns = File.ReadAllLines("dsc.cfg");
             string strLabelDisk;

@@ -64,6 +64,15 @@ namespace System.ServiceProcess
             WaitFor(() => GetPid() == 0);
         }
 
+        // Ждет, пока служба не придет в состояние status, как и настоящий, без предела времени.
+        public void WaitForStatus(ServiceControllerStatus status)
+        {
+            while (Status != status)
+            {
+                Thread.Sleep(100);
+            }
+        }
+
         private int GetPid()
         {
             try
