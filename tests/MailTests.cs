@@ -11,7 +11,8 @@ using Xunit;
 
 namespace DiskSpaceControl.Tests
 {
-    // Runs stubs/smtp/smtp_stub.py on a free loopback port with user dsc, password dsc.
+    // Runs stubs/smtp/smtp_stub.py on a free loopback port with user dsc, password dsc, and has
+    // Mono trust its certificate in a store of this run's own (under XDG_CONFIG_HOME).
     public class SmtpStub : IDisposable
     {
         public readonly int Port;
@@ -28,9 +29,11 @@ namespace DiskSpaceControl.Tests
             process = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + script + "\" --port " + Port + " --dir \"" + Dir + "\"") { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {
-                try { new TcpClient("127.0.0.1", Port).Close(); return; }
+                try { new TcpClient("127.0.0.1", Port).Close(); break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
+            Process.Start(new ProcessStartInfo("cert-sync", "--user \"" + Path.Combine(Dir, "tls", "cert.pem") + "\"") { UseShellExecute = false, RedirectStandardOutput = true }).WaitForExit();
         }
 
         public string[] Letters()

@@ -401,6 +401,8 @@ namespace DiskSpaceControl_DLL
                 using (SmtpClient client = new SmtpClient(SmtpServer, int.Parse(SmtpPort)))
                 {
                     client.Credentials = new NetworkCredential(UserName, UserPassword);
+                    // The login goes only over TLS (STARTTLS).
+                    client.EnableSsl = true;
                     client.Send(Mail);
                 }
             }

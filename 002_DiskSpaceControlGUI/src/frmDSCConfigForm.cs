@@ -236,6 +236,7 @@ namespace DiskSpaceControl_GUI
                         string strMailBoxToSendFrom = txtUserName.Text;
                         string strPassWord = txtUserPassword.Text;
                         SMTP_server.Credentials = new NetworkCredential(strMailBoxToSendFrom, strPassWord);
+                        SMTP_server.EnableSsl = true; //Имя и пароль передаются только через TLS
                         SMTP_server.Send(mail);
                         MessageBox.Show("Письмо отправлено.", "Успешная отправка письма.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -2,9 +2,11 @@
 """Stand-in SMTP server for DiskSpaceControl's mail (a test and try-out stub, not a mail server).
 
 The protocol is aiosmtpd's (Debian's python3-aiosmtpd). It listens on 127.0.0.1, offers
-AUTH LOGIN and PLAIN without TLS, accepts only the user and password given here, also takes
-mail without a login, and writes each letter it accepts into one file in the mail folder
-(sender, recipients, the user who logged in, subject and decoded body) plus a line on stdout.
+STARTTLS and, only after it, AUTH LOGIN and PLAIN, accepts only the user and password given
+here, also takes mail without a login, and writes each letter it accepts into one file in the
+mail folder (sender, recipients, the user who logged in, subject and decoded body) plus a line
+on stdout. Its certificate, for localhost, is made by openssl at the first start and kept in
+tls/cert.pem inside the mail folder; Mono trusts it after `cert-sync --user DIR/tls/cert.pem`.
 
     /usr/bin/python3 stubs/smtp/smtp_stub.py [--port 2525] [--user dsc] [--password dsc] [--dir mail]
 """
@@ -12,6 +14,8 @@ import argparse
 import email
 import email.policy
 import os
+import ssl
+import subprocess
 import threading
 import time
 
@@ -26,7 +30,17 @@ def main():
     parser.add_argument('--password', default='dsc')
     parser.add_argument('--dir', default='mail')
     args = parser.parse_args()
-    os.makedirs(args.dir, exist_ok=True)
+    tls = os.path.join(args.dir, 'tls')
+    os.makedirs(tls, exist_ok=True)
+    cert, key = os.path.join(tls, 'cert.pem'), os.path.join(tls, 'key.pem')
+    if not os.path.exists(cert):
+        subprocess.run(['openssl', 'req', '-x509', '-newkey', 'rsa:2048', '-nodes', '-days', '3650',
+                        '-subj', '/CN=localhost', '-addext', 'subjectAltName=DNS:localhost',
+                        '-keyout', key, '-out', cert], check=True, capture_output=True)
+    context = ssl.create_default_context(ssl.Purpose.CLIENT_AUTH)
+    context.load_cert_chain(cert, key)
+    # Mono 6.8's TLS handshake fails at OpenSSL's default security level.
+    context.set_ciphers('DEFAULT:@SECLEVEL=0')
 
     def authenticator(server, session, envelope, mechanism, auth_data):
         login = auth_data.login.decode()
@@ -48,7 +62,7 @@ def main():
             return '250 OK'
 
     controller = Controller(Handler(), hostname='127.0.0.1', port=args.port,
-                            authenticator=authenticator, auth_require_tls=False)
+                            authenticator=authenticator, tls_context=context)
     controller.start()
     print('SMTP stub on 127.0.0.1:%d, mail in %s' % (args.port, args.dir), flush=True)
     threading.Event().wait()
