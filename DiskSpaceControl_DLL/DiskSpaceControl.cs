@@ -135,14 +135,11 @@ namespace DiskSpaceControl_DLL
                                 continue;
                             }
 
-                            int i = 0;
-
-                            string strDiskName = strArDiskParams[i];
-                            string strParam = strArDiskParams[i + 2];
+                            string strDiskName = strArDiskParams[0];
 
                             double dblVolume = 0;
-                            double dblFreeSpace_1 = 0;
-                            double dblFreeSpace_2 = 0;
+                            double dblFreeSpaceBytes = 0;
+                            double dblFreeSpaceMb = 0;
                             int intFreeSpace = 0;
 
                             DriveInfo[] Drives = DriveInfo.GetDrives();
@@ -157,7 +154,7 @@ namespace DiskSpaceControl_DLL
                                     // matching drive, are skipped without any message.
                                     if (Drive.Name.Substring(0, 1) == strDiskName)
                                     {
-                                        switch (strArDiskParams[i + 1])
+                                        switch (strArDiskParams[1])
                                         {
                                             case "0":
                                                 {
@@ -167,14 +164,14 @@ namespace DiskSpaceControl_DLL
                                                     // total and 10240 MB free, which is 10%. Under
                                                     // threshold "15" it is reported.
                                                     dblVolume = (Drive.TotalSize / 1024 / 1024);
-                                                    dblFreeSpace_1 = Drive.AvailableFreeSpace;
-                                                    dblFreeSpace_2 = dblFreeSpace_1 / 1024 / 1024;
-                                                    double dblPercent = dblFreeSpace_2 * 100 / dblVolume;
+                                                    dblFreeSpaceBytes = Drive.AvailableFreeSpace;
+                                                    dblFreeSpaceMb = dblFreeSpaceBytes / 1024 / 1024;
+                                                    double dblPercent = dblFreeSpaceMb * 100 / dblVolume;
                                                     // Convert.ToInt32 rounds to the nearest whole MB, so
                                                     // the reported figure may differ slightly from the
                                                     // compared value.
-                                                    intFreeSpace = System.Convert.ToInt32(dblFreeSpace_2);
-                                                    if (dblPercent < System.Convert.ToDouble(strParam))
+                                                    intFreeSpace = System.Convert.ToInt32(dblFreeSpaceMb);
+                                                    if (dblPercent < dblParam)
                                                     {
                                                         blnCheckWithoutImproprieties = false;
                                                             strOutputMassage = strOutputMassage + "Диск "
@@ -188,13 +185,13 @@ namespace DiskSpaceControl_DLL
                                                 }
                                             case "1":
                                                 {
-                                                    dblFreeSpace_1 = Drive.AvailableFreeSpace;
-                                                    dblFreeSpace_2 = dblFreeSpace_1 / 1024 / 1024;
-                                                    intFreeSpace = System.Convert.ToInt32(dblFreeSpace_2);
+                                                    dblFreeSpaceBytes = Drive.AvailableFreeSpace;
+                                                    dblFreeSpaceMb = dblFreeSpaceBytes / 1024 / 1024;
+                                                    intFreeSpace = System.Convert.ToInt32(dblFreeSpaceMb);
                                                     // The threshold is in gigabytes, scaled by 1000 and
                                                     // compared with mebibytes. "D-1-5" reports the drive
                                                     // when less than 5000 MB is free.
-                                                    if (dblFreeSpace_2 < (System.Convert.ToDouble(strParam) * 1000))
+                                                    if (dblFreeSpaceMb < (dblParam * 1000))
                                                     {
                                                             strOutputMassage = strOutputMassage + "Диск "
                                                             + Drive.Name
@@ -233,8 +230,7 @@ namespace DiskSpaceControl_DLL
         {
 
             strConfigFileName = FileName;
-            bool blnCheckExistsConfigFile = CheckExistsConfigFile();
-            if (blnCheckExistsConfigFile == false)
+            if (CheckExistsConfigFile() == false)
             {
                 strConfigFileName = "";
             }
@@ -279,21 +275,20 @@ namespace DiskSpaceControl_DLL
 
             if (strConfigFileName != "")
             {
-                string[] files = File.ReadAllLines(strConfigFileName);
+                string[] strLines = File.ReadAllLines(strConfigFileName);
 
-                foreach (string s in files)
+                foreach (string strLine in strLines)
                 {
                     // Each line splits at its first ':'. The key keeps the colon, as in
                     // "SMTPServer:". The value is everything after that colon, so a password may
                     // itself contain ':'. A line with no ':' gives an empty key and is ignored.
                     // Values are not trimmed, so "true " matches neither case.
-                    var v = s.Substring(s.IndexOf(':') + 1);
-                    int i = v.Length;
-                    var p = s.Substring(0, s.Length - i);
-                    switch (p)
+                    string strValue = strLine.Substring(strLine.IndexOf(':') + 1);
+                    string strKey = strLine.Substring(0, strLine.Length - strValue.Length);
+                    switch (strKey)
                     {
                         case "OutputMassageToConsol:":
-                            switch (v)
+                            switch (strValue)
                             {
                                 case "true":
                                     blnOutputMassageToConsol = true;
@@ -307,7 +302,7 @@ namespace DiskSpaceControl_DLL
                             }
                             break;
                         case "OutputMassageToEmail:":
-                            switch (v)
+                            switch (strValue)
                             {
                                 case "true":
                                     blnOutputMassageToEmail = true;
@@ -321,19 +316,19 @@ namespace DiskSpaceControl_DLL
                             }
                             break;
                         case "DisksControl:":
-                            strSelectedDisks = v;
+                            strSelectedDisks = strValue;
                             break;
                         case "SMTPServer:":
-                            strSMTPServer = v;
+                            strSMTPServer = strValue;
                             break;
                         case "SMTPPort:":
-                            strSMTPPort = v;
+                            strSMTPPort = strValue;
                             break;
                         case "EmailSender:":
-                            strEmailSender = v;
+                            strEmailSender = strValue;
                             break;
                         case "EmailRecipient:":
-                            strEmailRecipient = v;
+                            strEmailRecipient = strValue;
                             break;
                         case "SMTPAuthorization:":
                             // The SMTPAuthorization line is only honoured if
@@ -342,7 +337,7 @@ namespace DiskSpaceControl_DLL
                             // and mail is sent without login.
                             if (blnOutputMassageToEmail == true)
                             {
-                                switch (v)
+                                switch (strValue)
                                 {
                                     case "true":
                                         blnSMTPAuthorization = true;
@@ -357,10 +352,10 @@ namespace DiskSpaceControl_DLL
                             }
                             break;
                         case "AuthorizationNameUser:":
-                            strAuthorizationNameUser = v;
+                            strAuthorizationNameUser = strValue;
                             break;
                         case "AuthorizationPasswordUser:":
-                            strAuthorizationPasswordUser = v;
+                            strAuthorizationPasswordUser = strValue;
                             break;
                         default:
                             break;
@@ -384,7 +379,7 @@ namespace DiskSpaceControl_DLL
             }
             catch (Exception ex)
             {
-                OutputMassage(ex.Message.ToString(), 2);
+                OutputMassage(ex.Message, 2);
             }
 
         }
@@ -408,7 +403,7 @@ namespace DiskSpaceControl_DLL
             }
             catch (Exception ex)
             {
-                OutputMassage(ex.Message.ToString(), 2);
+                OutputMassage(ex.Message, 2);
             }
 
         }
@@ -442,7 +437,6 @@ namespace DiskSpaceControl_DLL
             {
                 string sSource = "DiskSpaceControl";
                 string sLog = "Application";
-                string sEvent = strOutputMassage;
 
                 switch (intEntryType)
                 {
@@ -453,17 +447,17 @@ namespace DiskSpaceControl_DLL
                         if (!EventLog.SourceExists(sSource))
                             EventLog.CreateEventSource(sSource, sLog);
                         // Event IDs 50000–50002 keep the three entry types apart for log filters.
-                        EventLog.WriteEntry(sSource, sEvent, EventLogEntryType.Warning, 50000); 
+                        EventLog.WriteEntry(sSource, strOutputMassage, EventLogEntryType.Warning, 50000); 
                         break;
                     case 1:
                         if (!EventLog.SourceExists(sSource))
                             EventLog.CreateEventSource(sSource, sLog);
-                        EventLog.WriteEntry(sSource, sEvent, EventLogEntryType.Error, 50001);
+                        EventLog.WriteEntry(sSource, strOutputMassage, EventLogEntryType.Error, 50001);
                         break;
                     case 2:
                         if (!EventLog.SourceExists(sSource))
                             EventLog.CreateEventSource(sSource, sLog);
-                        EventLog.WriteEntry(sSource, sEvent, EventLogEntryType.Error, 50002);
+                        EventLog.WriteEntry(sSource, strOutputMassage, EventLogEntryType.Error, 50002);
                         break;
                     default:
                         break;
