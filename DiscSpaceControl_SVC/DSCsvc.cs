@@ -49,14 +49,12 @@ namespace DiscSpaceControl_SVC
             strConfigPath = strAppPath + @"\dsc.cfg";
             // Opening in Append mode keeps earlier start and stop records.
             objLogFile = new StreamWriter(new FileStream(strLogPath, FileMode.Append));
-            string strComp = "";
-            strComp = DateTime.Now.ToString() + " ";
-            objLogFile.WriteLine(strComp + "Сервис DiskSpaceControl стартовал.");
+            objLogFile.WriteLine(DateTime.Now.ToString() + " Сервис DiskSpaceControl стартовал.");
             objLogFile.Flush();
             tmrServiceTimer = new System.Timers.Timer();
             tmrServiceTimer.Enabled = true;
             // Timer intervals are in milliseconds, which is the unit GetTimeInterval returns.
-            tmrServiceTimer.Interval = Convert.ToDouble(GetTimeInterval(strConfigPath));
+            tmrServiceTimer.Interval = GetTimeInterval(strConfigPath);
             tmrServiceTimer.Elapsed += new System.Timers.ElapsedEventHandler(tmrServiceTimer_Elapsed);
             // AutoReset repeats the check every interval until the service stops.
             tmrServiceTimer.AutoReset = true;
@@ -66,10 +64,7 @@ namespace DiscSpaceControl_SVC
         protected override void OnStop()
         {
             tmrServiceTimer.Stop();
-            string strComp = "";
-
-            strComp = DateTime.Now.ToString() + " ";
-            objLogFile.WriteLine(strComp + "Сервис DiskSpaceControl остановлен.");
+            objLogFile.WriteLine(DateTime.Now.ToString() + " Сервис DiskSpaceControl остановлен.");
             objLogFile.Flush();
             objLogFile.Close();
         }
@@ -85,44 +80,40 @@ namespace DiscSpaceControl_SVC
         private int GetTimeInterval(string strConfigFilePath)
         {
             // 12 hours, as in the settings file that the main window creates.
-            int i = 12 * 60 * 60 * 1000;
+            int intInterval = 12 * 60 * 60 * 1000;
             int intCount;
-            string[] mas;
-            string[] str;
 
             // The configuration file is read on every call, and the last correct TimeInterval line
             // wins. If there is none, the result is 12 hours.
-            mas = File.ReadAllLines(strConfigFilePath);
-            foreach (string line in mas)
+            foreach (string line in File.ReadAllLines(strConfigFilePath))
             {
                 // If a line has no colon, IndexOf returns -1, so the whole line is kept and the
                 // prefix compared below is empty and never matches.
-                string lineComp = line.Substring(line.IndexOf(':') + 1);
-                int lineCompLen = lineComp.Length;
+                string lineValue = line.Substring(line.IndexOf(':') + 1);
                 // The prefix includes the colon, so only a line starting exactly with
                 // "TimeInterval:" is used.
-                if (line.Substring(0, line.Length - lineCompLen) == "TimeInterval:")
+                if (line.Substring(0, line.Length - lineValue.Length) == "TimeInterval:")
                 {
                     // The value has the form unit-count: unit 0 means hours and 1 means minutes.
-                    str = lineComp.Split('-');
+                    string[] strArInterval = lineValue.Split('-');
                     // Without a whole count above 0 after '-' ("0-" from an empty box, "0-0") the
                     // value is as incorrect as an unknown unit.
-                    if (str.Length < 2 || !int.TryParse(str[1], out intCount) || intCount <= 0)
+                    if (strArInterval.Length < 2 || !int.TryParse(strArInterval[1], out intCount) || intCount <= 0)
                     {
-                        str[0] = "";
+                        strArInterval[0] = "";
                     }
-                    switch (str[0])
+                    switch (strArInterval[0])
                     {
                         case "0":
                             {
                                 // Hours become milliseconds, so "0-2" gives 2 * 3600000 = 7200000.
-                                i = Convert.ToInt32(str[1]) * 60 * 60 * 1000;
+                                intInterval = Convert.ToInt32(strArInterval[1]) * 60 * 60 * 1000;
                                 break;
                             }
                         case "1":
                             {
                                 // Minutes become milliseconds, so "1-15" gives 900000.
-                                i = Convert.ToInt32(str[1]) * 60 * 1000;
+                                intInterval = Convert.ToInt32(strArInterval[1]) * 60 * 1000;
                                 break;
                             }
                         default:
@@ -134,7 +125,7 @@ namespace DiscSpaceControl_SVC
                     }
                 }
             }
-            return i;
+            return intInterval;
         }
     }
 }
