@@ -47,22 +47,18 @@ namespace DiskSpaceControl_GUI
                 // Чтение содержимого файла.
                 string[] str_lns = File.ReadAllLines("dsc.cfg");
 
-                string strLabelTiming;
                 int i = 0;
 
                 foreach (string str_ln in str_lns)
                 {
-                    strLabelTiming = str_ln.Substring(str_ln.IndexOf(':') + 1);
-                    int iCountSymbol = strLabelTiming.Length;
-
                     // The first line that contains the label is replaced and the loop stops. If no
                     // line has it, the file is written back unchanged.
                     if (str_ln.Contains("TimeInterval:"))
                     {
                         // Both masks allow up to three digits, so the value is written exactly as
                         // typed.
-                        if (rbHours.Checked) str_lns[i] = "TimeInterval:0-" + mskHours.Text.ToString();
-                        if (rbMinutes.Checked) str_lns[i] = "TimeInterval:1-" + mskMinutes.Text.ToString();
+                        if (rbHours.Checked) str_lns[i] = "TimeInterval:0-" + mskHours.Text;
+                        if (rbMinutes.Checked) str_lns[i] = "TimeInterval:1-" + mskMinutes.Text;
                         break;
                     }
 
@@ -117,26 +113,24 @@ namespace DiskSpaceControl_GUI
             }
             // Чтение содержимого файла.
             string[] str_lns = File.ReadAllLines("dsc.cfg");
-            string strLabelTiming;
             string strValuesTiming;
 
             // Зачистка считанной строки от метки TimeInterval:.
             foreach (string str_ln in str_lns)
             {
-                strLabelTiming = str_ln.Substring(str_ln.IndexOf(':') + 1);
-                int iCountSymbol = strLabelTiming.Length;
+                strValuesTiming = str_ln.Substring(str_ln.IndexOf(':') + 1);
+                int iCountSymbol = strValuesTiming.Length;
 
                 // This requires an exact "TimeInterval:" label before the first ':', unlike the
                 // Contains test used when saving.
                 if (str_ln.Substring(0, (str_ln.Length) - iCountSymbol) == "TimeInterval:")
                 {
                     // Вывод временного интервала в соответствующее поле.
-                    strValuesTiming = str_ln.Substring(str_ln.IndexOf(':') + 1);
-                    string[] valuesDisk = strValuesTiming.Split('-');
-                    switch (valuesDisk[0])
+                    string[] valuesTiming = strValuesTiming.Split('-');
+                    switch (valuesTiming[0])
                     {
                         case "0":
-                            mskHours.Text = valuesDisk[1];
+                            mskHours.Text = valuesTiming[1];
                             rbHours.Checked = true;
                             rbMinutes.Checked = false;
                             mskHours.Enabled = true;
@@ -144,7 +138,7 @@ namespace DiskSpaceControl_GUI
                             break;
 
                         case "1":
-                            mskMinutes.Text = valuesDisk[1];
+                            mskMinutes.Text = valuesTiming[1];
                             rbHours.Checked = false;
                             rbMinutes.Checked = true;
                             mskHours.Enabled = false;

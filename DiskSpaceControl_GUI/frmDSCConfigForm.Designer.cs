@@ -142,7 +142,7 @@ namespace DiskSpaceControl_GUI
             this.chbSmtpAutentificate.TabIndex = 15;
             this.chbSmtpAutentificate.Text = "SMTP сервер требует аутентификации";
             this.chbSmtpAutentificate.UseVisualStyleBackColor = true;
-            this.chbSmtpAutentificate.CheckedChanged += new System.EventHandler(this.chbSmpAutentificate_CheckedChanged);
+            this.chbSmtpAutentificate.CheckedChanged += new System.EventHandler(this.chbSmtpAutentificate_CheckedChanged);
             // 
             // lblUserPassword
             // 

@@ -181,7 +181,7 @@ namespace DiskSpaceControl_GUI
             }
         }
 
-        private void chbSmpAutentificate_CheckedChanged(object sender, EventArgs e)
+        private void chbSmtpAutentificate_CheckedChanged(object sender, EventArgs e)
         {
             if (chbSmtpAutentificate.Checked == true)
             {
@@ -201,9 +201,9 @@ namespace DiskSpaceControl_GUI
         {
             string strSmtpServer, strSmtpPort, strMailTo, strMailFrom;
             bool boolAutentification = chbSmtpAutentificate.Checked;
-            bool boolAutentificationError = SubCheckMailParams(boolAutentification);
+            bool boolCheckMailParams = SubCheckMailParams(boolAutentification);
 
-            if (boolAutentificationError == true)
+            if (boolCheckMailParams == true)
             {
                 strSmtpServer = txtSMTPServer.Text;
                 strSmtpPort = txtSMTPPort.Text;
@@ -226,23 +226,21 @@ namespace DiskSpaceControl_GUI
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
                 }
                 else
                 {
                     try
                     {
-                        string strMailBoxToSendFrom = txtUserName.Text;
-                        string strPassWord = txtUserPassword.Text;
-                        SMTP_server.Credentials = new NetworkCredential(strMailBoxToSendFrom, strPassWord);
+                        SMTP_server.Credentials = new NetworkCredential(txtUserName.Text, txtUserPassword.Text);
                         SMTP_server.EnableSsl = true; //Имя и пароль передаются только через TLS
                         SMTP_server.Send(mail);
                         MessageBox.Show("Письмо отправлено.", "Успешная отправка письма.", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
                 }
                 SMTP_server.Dispose();
@@ -363,7 +361,7 @@ namespace DiskSpaceControl_GUI
                 int intLineNumber = 0;
                 string strSettingsRow;
                 int intLenValue;
-                bool boolAutentificationError;
+                bool boolCheckMailParams;
 
                 foreach (String strLine in strAllStringInCfg)
                 {
@@ -391,8 +389,8 @@ namespace DiskSpaceControl_GUI
                     //по почте.
                     if (blnOutputMassageToEmail == true)
                     {
-                        boolAutentificationError = SubCheckMailParams(blnSMTPAuthorization);
-                        if (boolAutentificationError == true)
+                        boolCheckMailParams = SubCheckMailParams(blnSMTPAuthorization);
+                        if (boolCheckMailParams == true)
                         {
                             switch (strLine.Substring(0, strLine.Length - intLenValue))
                             {
@@ -400,16 +398,16 @@ namespace DiskSpaceControl_GUI
                                     strAllStringInCfg[intLineNumber] = "OutputMassageToEmail:" + "true";
                                     break;
                                 case "SMTPServer:":
-                                    strAllStringInCfg[intLineNumber] = "SMTPServer:" + txtSMTPServer.Text.ToString();
+                                    strAllStringInCfg[intLineNumber] = "SMTPServer:" + txtSMTPServer.Text;
                                     break;
                                 case "SMTPPort:":
-                                    strAllStringInCfg[intLineNumber] = "SMTPPort:" + txtSMTPPort.Text.ToString();
+                                    strAllStringInCfg[intLineNumber] = "SMTPPort:" + txtSMTPPort.Text;
                                     break;
                                 case "EmailSender:":
-                                    strAllStringInCfg[intLineNumber] = "EmailSender:" + txtSenderAdress.Text.ToString();
+                                    strAllStringInCfg[intLineNumber] = "EmailSender:" + txtSenderAdress.Text;
                                     break;
                                 case "EmailRecipient:":
-                                    strAllStringInCfg[intLineNumber] = "EmailRecipient:" + txtAddressRecipl.Text.ToString();
+                                    strAllStringInCfg[intLineNumber] = "EmailRecipient:" + txtAddressRecipl.Text;
                                     break;
                             }
 
@@ -422,10 +420,10 @@ namespace DiskSpaceControl_GUI
                                         strAllStringInCfg[intLineNumber] = "SMTPAuthorization:" + "true";
                                         break;
                                     case "AuthorizationNameUser:":
-                                        strAllStringInCfg[intLineNumber] = "AuthorizationNameUser:" + txtUserName.Text.ToString();
+                                        strAllStringInCfg[intLineNumber] = "AuthorizationNameUser:" + txtUserName.Text;
                                         break;
                                     case "AuthorizationPasswordUser:":
-                                        strAllStringInCfg[intLineNumber] = "AuthorizationPasswordUser:" + txtUserPassword.Text.ToString();
+                                        strAllStringInCfg[intLineNumber] = "AuthorizationPasswordUser:" + txtUserPassword.Text;
                                         break;
                                 }                               
                             }

@@ -52,7 +52,7 @@ namespace DiskSpaceControl_GUI
                 // Each selected drive adds "letter-mode-value;", where mode 0 means percent and 1
                 // means gigabytes. For example, C at 15% and D at 200 Gb give "C-0-15;D-1-200;".
                 // No drives selected gives an empty value after the label.
-                string strLabelDisk;
+                string strValueDisks;
 
                 for (int count = 0; count < intCountDisk; count++)
                 {
@@ -87,14 +87,14 @@ namespace DiskSpaceControl_GUI
                     // The label is everything up to and including the first ':'. A line with no
                     // ':' gives IndexOf = -1, the whole line becomes the value and the label is
                     // empty, so that line never matches.
-                    strLabelDisk = str_ln.Substring(str_ln.IndexOf(':') + 1);
-                    int iCountSymbol = strLabelDisk.Length;
+                    strValueDisks = str_ln.Substring(str_ln.IndexOf(':') + 1);
+                    int iCountSymbol = strValueDisks.Length;
 
                     // Only an exact "DisksControl:" label matches. Every such line is replaced,
                     // and if none exists, nothing is added to the file.
                     if (str_ln.Substring(0, (str_ln.Length) - iCountSymbol) == "DisksControl:")
                     {
-                        str_lns[i] = "DisksControl:" + strDisksControl.ToString();
+                        str_lns[i] = "DisksControl:" + strDisksControl;
                     }
                     ++i;
 
@@ -283,8 +283,7 @@ namespace DiskSpaceControl_GUI
             int iChangeDiskLeftMargin = 0;
             int iRow = 0;
             int iCol = 0;
-            int count = 0;
-            count = GetCountDisk();
+            int count = GetCountDisk();
 
             this.Text = "Выбор дисков";
             this.Left = 10;
@@ -310,7 +309,7 @@ namespace DiskSpaceControl_GUI
                     int locY = 5;
 
                     countDisk = 1;
-                    String strName = di.Name.ToString();
+                    String strName = di.Name;
 
                     pnlGroupElements = new Panel();
                     pnlGroupElements.Location = new System.Drawing.Point(5, 30 + iChangeDiskTopMargin);
@@ -473,17 +472,17 @@ namespace DiskSpaceControl_GUI
             }
             // Чтение содержимого файла.
             string[] str_lns = File.ReadAllLines("dsc.cfg");
-            string strLabelDisk;
+            string strValueDisks;
 
             // Зачистка считанной строки от метки DisksControl:.
             foreach (string str_ln in str_lns)
             {
-                strLabelDisk = str_ln.Substring(str_ln.IndexOf(':') + 1);
-                int iCountSymbol = strLabelDisk.Length;
+                strValueDisks = str_ln.Substring(str_ln.IndexOf(':') + 1);
+                int iCountSymbol = strValueDisks.Length;
 
                 if (str_ln.Substring(0, (str_ln.Length) - iCountSymbol) == "DisksControl:")
                 {
-                    string[] disks = strLabelDisk.Split(';');
+                    string[] disks = strValueDisks.Split(';');
                     foreach (string disk in disks)
                     {
 
@@ -491,19 +490,15 @@ namespace DiskSpaceControl_GUI
                         if (disk.Trim() != "")
                         {
                             string[] valuesDisk = disk.Split('-');
-                            int column;
-
-                            int count = 0;
-                            column = 0;
-                            for (; column < intCountDisk; column++)
+                            for (int column = 0; column < intCountDisk; column++)
                             {
-                                string str = dic_chbSelectedDisk[column].Text.Substring(0, 1);
+                                string strDiskName = dic_chbSelectedDisk[column].Text.Substring(0, 1);
                                 // Each entry is compared against the first letter of every row's
                                 // drive name. An entry whose drive is no longer present matches no
                                 // row and is ignored.
-                                if (str == valuesDisk[count])
+                                if (strDiskName == valuesDisk[0])
                                 {
-                                    switch (valuesDisk[count + 1])
+                                    switch (valuesDisk[1])
                                     {
                                         case "0":
                                             dic_chbSelectedDisk[column].Checked = true;
@@ -514,7 +509,7 @@ namespace DiskSpaceControl_GUI
                                             // only. Its enabled state is left to the
                                             // CheckedChanged handlers fired by the assignments
                                             // above.
-                                            dic_txtPersent[column].Text = valuesDisk[count + 2];
+                                            dic_txtPersent[column].Text = valuesDisk[2];
                                             break;
 
                                         case "1":
@@ -522,7 +517,7 @@ namespace DiskSpaceControl_GUI
                                             dic_rbPersent[column].Enabled = true;
                                             dic_rbMb[column].Checked = true;
                                             dic_rbMb[column].Enabled = true;
-                                            dic_txtMb[column].Text = valuesDisk[count + 2];
+                                            dic_txtMb[column].Text = valuesDisk[2];
                                             break;
                                         // An unknown mode digit shows an error and leaves that row
                                         // unselected.
@@ -538,7 +533,6 @@ namespace DiskSpaceControl_GUI
                                 }
 
                             }
-                            count = count + 3;
                         }
                     }
                     return;
